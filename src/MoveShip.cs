@@ -27,12 +27,12 @@ public class MoveShip : MonoBehaviour {
 
 		if (Input.GetKey ("left"))
 		{
-			// At a 0.02 s fixed step, each frame held turns 90 * 0.02 * 5 = 9 degrees.
-			rb.MoveRotation(rb.rotation + 90.0f * Time.fixedDeltaTime * 5);
+			// Held, turns 90 * 5 = 450 degrees a second at any frame rate.
+			rb.MoveRotation(rb.rotation + 90.0f * Time.deltaTime * 5);
 		}
 		if (Input.GetKey ("right"))
 		{
-			rb.MoveRotation(rb.rotation - 90.0f * Time.fixedDeltaTime * 5);
+			rb.MoveRotation(rb.rotation - 90.0f * Time.deltaTime * 5);
 		}
 	}
 }

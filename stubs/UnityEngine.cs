@@ -31,7 +31,7 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public const float Rad2Deg = 180 / MathF.PI;
-		public static float Atan(float f) => MathF.Atan(f);
+		public static float Atan2(float y, float x) => MathF.Atan2(y, x);
 	}
 
 	public static class Random
@@ -43,7 +43,7 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float fixedDeltaTime = 0.02f;
+		public static float deltaTime = 0.02f;
 	}
 
 	public static class Input
@@ -146,7 +146,7 @@ namespace UnityEngine
 		{
 			foreach (var body in scene.Where(body => body.GetComponent<Rigidbody2D>() != null).ToArray())
 			{
-				body.GetComponent<Rigidbody2D>().Step(Time.fixedDeltaTime);
+				body.GetComponent<Rigidbody2D>().Step(Time.deltaTime);
 				var collider = body.GetComponent<Collider2D>();
 				Send(scene.Where(other => other != body && collider != null && other.GetComponent<Collider2D>() != null
 					&& ((Vector2)(other.transform.position + body.transform.position * -1)).magnitude <= 1), "OnTriggerEnter2D", collider);

@@ -14,15 +14,17 @@ public class JobTests
 	}
 
 	[Fact]
-	public void ShipThrustsAlongItsNoseAndTurnsNineDegreesAFrame()
+	public void ShipThrustsAlongItsNoseAndTurns450DegreesASecond()
 	{
 		Play("left 10");
 		Play("up 2");
 		Assert.True(rb.velocity.x < -0.03f);
 		Play("down 6");
 		Assert.True(rb.velocity.x > 0);
+		Time.deltaTime = 0.04f;
 		Play("right");
-		Assert.Equal(81, rb.rotation, 3);
+		Time.deltaTime = 0.02f;
+		Assert.Equal(72, rb.rotation, 3);
 	}
 
 	[Fact]
@@ -49,12 +51,12 @@ public class JobTests
 	}
 
 	[Fact]
-	public void CameraStaysUprightAndPointerTakesTheSlopeFromTheGoal()
+	public void CameraStaysUprightAndPointerTakesTheDirectionFromTheGoal()
 	{
-		goal.transform.position = new Vector3(-1, -1, 0);
+		goal.transform.position = new Vector3(1, -1, 0);
 		ship.transform.position = new Vector3(0, 1, 0);
 		Play("left 2");
-		Assert.Contains("rotation 18 camera 0 pointer 63.43 ", Status());
+		Assert.Contains("rotation 18 camera 0 pointer 116.57 ", Status());
 	}
 
 	[Fact]
