@@ -4,9 +4,9 @@ using Xunit;
 using static Scene;
 
 // Plays the example's scene as typed lines; one class, as the engine's scene is shared.
-public class JobTests
+public class GameTests
 {
-	public JobTests()
+	public GameTests()
 	{
 		Engine.scene.Clear();
 		SceneManager.loaded = -1;
